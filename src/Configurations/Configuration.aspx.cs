@@ -3,7 +3,9 @@ using ExcelDataReader;
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -89,6 +91,21 @@ public partial class Configurations_Configuration : BasePage
         {
             time.track.utils.Shared.Log.Error("Page load configuration: ", ex);
             Page.Response.Redirect("../SessionEnd.aspx");
+        }
+    }
+
+    private void loadLanguageResources()
+    {
+        Thread.CurrentThread.CurrentUICulture = new CultureInfo((string)Session["language"]);
+    }
+
+    private void loadData()
+    {
+        foreach (ASPxComboBox comboBox in Form.Controls.OfType<ASPxComboBox>())
+        {
+            comboBox.AutoPostBack = true;
+            comboBox.DataSource = Enum.GetNames(typeof(KnownColor)).Where(name => !Color.FromName(name).IsSystemColor);
+            comboBox.DataBind();
         }
     }
 }
